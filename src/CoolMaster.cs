@@ -23,6 +23,7 @@ namespace SeltaVel
 
 		unsafe public Int32 OpenByIndex(Int32 index)
 		{
+			ReleaseDevice();
 			cm_t* pdev = (cm_t*)Module1.@new(8UL);
 			this.m_pdev = pdev;
 			if (pdev == null)
