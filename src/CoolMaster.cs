@@ -32,7 +32,7 @@ namespace SeltaVel
 			}
 			else
 			{
-				return (Int32)Module1.cm_open(pdev, index);
+				return Module1.cm_open(pdev, index);
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace SeltaVel
 				// keeps it for a later Close call.
 				if (rc == 0)
 				{
-					Module1.delete((void*)(this.m_pdev));
+					Module1.delete(this.m_pdev);
 					this.m_pdev = null;
 				}
 			}
