@@ -24,7 +24,7 @@ namespace SeltaVel
 		unsafe public Int32 OpenByIndex(Int32 index)
 		{
 			ReleaseDevice();
-			cm_t* pdev = (cm_t*)Module1.@new(8UL);
+			cm_t* pdev = (cm_t*)NativeMethods.@new(8UL);
 			this.m_pdev = pdev;
 			if (pdev == null)
 			{
@@ -32,7 +32,7 @@ namespace SeltaVel
 			}
 			else
 			{
-				return Module1.cm_open(pdev, index);
+				return NativeMethods.cm_open(pdev, index);
 			}
 		}
 
@@ -42,12 +42,12 @@ namespace SeltaVel
 			Int32 rc = -1;
 			if (this.m_pdev != null)
 			{
-				rc = Module1.cm_close(this.m_pdev);
+				rc = NativeMethods.cm_close(this.m_pdev);
 				// The handle is freed and cleared only when cm_close returns 0, so a failed close
 				// keeps it for a later Close call.
 				if (rc == 0)
 				{
-					Module1.delete(this.m_pdev);
+					NativeMethods.delete(this.m_pdev);
 					this.m_pdev = null;
 				}
 			}

@@ -7,7 +7,7 @@ namespace SeltaVel
 	{
 	}
 
-	unsafe internal static class Module1
+	unsafe internal static class NativeMethods
 	{
 		public static void* @new(UInt64 size)
 		{
